@@ -25,7 +25,7 @@ public class LJ_ButtonEvent_SingleEvent : MonoBehaviour {
 
         switch (LJ_SingleEvent_Type) {
             //返回主畫面
-            case ButtonEvent_SingleEvent.BackToMsin:                    
+            case ButtonEvent_SingleEvent.Quit:                    
                     // On the level select scene, back quits the app; in any other scene it goes to
                     // level select.
                     if (Application.loadedLevelName == "SelectLevel") {

@@ -1,0 +1,5 @@
+// Stand-in for the Unity engine (not rebuilt): a sound; here a blank placeholder with a name.
+namespace UnityEngine {
+	public class AudioClip : Object {
+	}
+}

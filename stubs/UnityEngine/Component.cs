@@ -1,0 +1,11 @@
+// Stand-in for the Unity engine (not rebuilt): a part held by a GameObject.
+namespace UnityEngine {
+	public class Component : Object {
+		public GameObject gameObject { get; internal set; }
+		public Transform transform { get { return gameObject.transform; } }
+
+		public T GetComponent<T>() where T : Component {
+			return gameObject.GetComponent<T>();
+		}
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in for the Unity engine (not rebuilt): the console log.
+using System;
+
+namespace UnityEngine {
+	public static class Debug {
+		public static void Log(object message) {
+			Console.WriteLine(message);
+		}
+
+		public static void LogError(object message) {
+			Console.WriteLine(message);
+		}
+	}
+}
