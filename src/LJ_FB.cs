@@ -272,8 +272,6 @@ public class LJ_FB : MonoBehaviour {
 			
 			string json = result.Text; 
 			
-			Facebook_Score myScore = new Facebook_Score();
-			
 			Debug.LogError("json2 --- " + json);
 			
 			Dictionary<string, object> dict = (Dictionary<string, object>)Json.Deserialize(json);
