@@ -31,9 +31,7 @@ public class LJ_BTN_Character_Buy : MonoBehaviour {
 		
 		// Pages close and the role reloads only when LJ_Buy_Character_FUN returns true. Otherwise
 		// every page stays open.
-		bool isTrue = lj_SaveData_Store.LJ_Buy_Character_FUN();
-		
-		if(isTrue) {
+		if(lj_SaveData_Store.LJ_Buy_Character_FUN()) {
 			// Every entry in LJ_Close_Target_Page_GO must be assigned. The pages are hidden before
 			// the role reload.
 			foreach (GameObject item in LJ_Close_Target_Page_GO) {
