@@ -350,7 +350,7 @@ public class LJ_FB : MonoBehaviour {
 		public static Coroutine StartCoroutine( IEnumerator iterationResult ) {
 			GameObject go = new GameObject("Coroutiner");
 			
-			CoroutinerInstance ci = go.AddComponent(typeof(CoroutinerInstance)) as CoroutinerInstance;
+			CoroutinerInstance ci = go.AddComponent<CoroutinerInstance>();
 			
 			return ci.ProcessWork(iterationResult);
 		}
