@@ -24,7 +24,7 @@ public class LJ_ButtonEvent_Puzzle_Page_Change : MonoBehaviour {
     /// succeeded.
     /// </summary>
     void OnMouseUpAsButton() {
-        lj_SaveData_Game_CS.LJ_Now_Puzzle_Sub_FUN(LJ_Is_Add);
+        lj_SaveData_Game_CS.LJ_Now_Puzzle_Add_Sub_FUN(LJ_Is_Add);
         lj_Common_UI_CS.LJ_Show_Puzzle_UI_FUN();
     }
 }

@@ -14,7 +14,7 @@ public class LJ_SaveData_Game : MonoBehaviour {
 	/// <summary>
 	/// Next or previous puzzle page, kept within the three.
 	/// </summary>
-	public void LJ_Now_Puzzle_Sub_FUN(bool add){
+	public void LJ_Now_Puzzle_Add_Sub_FUN(bool add){
 		if(add && LJ_Now_Puzzle < 2)
 			LJ_Now_Puzzle++;
 		else if(!add && LJ_Now_Puzzle > 0)
